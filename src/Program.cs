@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace Prilerex
+{
+    static class Program
+    {
+        /// <summary>
+        /// Punto de entrada principal para la aplicación.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            // Visual styles and the text rendering default must be set before the first form is
+            // created.
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new esprilerex());
+        }
+    }
+}
