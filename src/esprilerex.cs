@@ -91,7 +91,10 @@ namespace Prilerex
             Random generarNumero = new Random();
 
             la_sorteados = new String[ai_premios];
-            li_longitudLista = as_nombres.Length;
+            li_longitudLista = 0;
+            foreach (String s_nombre in as_nombres)
+                if (s_nombre != "")
+                    li_longitudLista++;
 
             ld_integradorNumeroGrupos = numerogrupos.Value;
 

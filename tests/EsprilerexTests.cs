@@ -92,6 +92,20 @@ public class EsprilerexTests
     }
 
     [Fact]
+    public void Names_ending_with_a_line_break_are_each_drawn_once()
+    {
+        using (esprilerex lf_form = of_abre("es"))
+        {
+            for (int i = 0; i < 30; i++)
+            {
+                string[] la_lineas = of_sortea(lf_form, "Ana\nLuis\nEva\n", 3);
+                Assert.Equal(new[] { "Ana", "Eva", "Luis" }, la_lineas.Select(l => l.Substring("Puesto 1: ".Length)).OrderBy(n => n));
+                of_control<Button>(lf_form, "b_nuevo").PerformClick();
+            }
+        }
+    }
+
+    [Fact]
     public void Pairs_join_two_names_a_line()
     {
         using (esprilerex lf_form = of_abre("es"))
@@ -135,7 +149,7 @@ public class EsprilerexTests
                 of_control<Button>(lf_form, "b_sortear").PerformClick();
             }));
             Assert.Equal("Atención, hay dos nombres iguales (Ana) entre los participantes.", of_mensaje(() => of_sortea(lf_form, "Ana\nLuis\n ana", 2)));
-            Assert.Equal("Debe haber por lo menos dos participantes", of_mensaje(() => of_sortea(lf_form, "Ana", 1)));
+            Assert.Equal("Debe haber por lo menos dos participantes", of_mensaje(() => of_sortea(lf_form, "Ana\n", 1)));
             Assert.Equal("", lr_resultado.Text);
             Assert.True(of_control<Button>(lf_form, "b_sortear").Enabled);
         }
