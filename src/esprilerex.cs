@@ -181,11 +181,11 @@ namespace Prilerex
                     }
                     else if (cb_Grupos.Checked)
                     {
-                        // Group size is names divided by groups as a decimal, and a header starts
-                        // wherever the position is a multiple of it. Example: 6 names and 2 groups
-                        // gives size 3, with headers before positions 0 and 3. 7 names and 2
-                        // groups gives 3.5, so only position 0 gets a header among the first 7.
-                        if (li_posicionNombre % (li_longitudLista / ld_integradorNumeroGrupos) == 0)
+                        // A header starts where position times groups, modulo the names, falls
+                        // below the group count, so group sizes differ by at most one, the larger
+                        // first. Example: 6 names and 2 groups gives headers before positions 0
+                        // and 3; 7 names and 2 groups, before 0 and 4.
+                        if ((li_posicionNombre * ld_integradorNumeroGrupos) % li_longitudLista < ld_integradorNumeroGrupos)
                         { //Hacemos un indicador de grupos para que vaya jugando con el número de integrantes de los conjuntos.
                             li_integradorGrupos++;
                             rtBresultado.Text = rtBresultado.Text + traduce("Grupo") + " " + Convert.ToString(li_integradorGrupos) + ":\r\n";

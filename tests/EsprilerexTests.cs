@@ -131,6 +131,15 @@ public class EsprilerexTests
             Assert.Equal("Grupo 1:", la_lineas[0]);
             Assert.Equal("Grupo 2:", la_lineas[4]);
             Assert.Equal("ABCDEF", string.Concat(la_lineas.Where(l => !l.StartsWith("Grupo")).OrderBy(n => n)));
+
+            // Names that don't divide evenly: the first group takes the one left over.
+            of_control<Button>(lf_form, "b_nuevo").PerformClick();
+            la_lineas = of_sortea(lf_form, "A\nB\nC\nD\nE\nF\nG", 7);
+
+            Assert.Equal(9, la_lineas.Length);
+            Assert.Equal("Grupo 1:", la_lineas[0]);
+            Assert.Equal("Grupo 2:", la_lineas[5]);
+            Assert.Equal(2, la_lineas.Count(l => l.StartsWith("Grupo")));
         }
     }
 
