@@ -90,7 +90,6 @@ namespace Prilerex
             // could repeat the same sequence.
             Random generarNumero = new Random();
 
-            la_sorteados = new String[ai_premios];
             li_longitudLista = 0;
             foreach (String s_nombre in as_nombres)
                 if (s_nombre != "")
@@ -98,8 +97,8 @@ namespace Prilerex
 
             ld_integradorNumeroGrupos = numerogrupos.Value;
 
-            // These checks run after the draw array is sized. A negative prize count would already
-            // have thrown while creating the array.
+            // These checks run before the draw array is sized, so a negative prize count gets the
+            // message instead of an exception.
             if (ai_premios < 1)
             {
                 MessageBox.Show(traduce("Debe haber por lo menos un premio"), ls_titulo);
@@ -113,6 +112,15 @@ namespace Prilerex
                 rtBNombres.Focus();
                 return;
             }
+
+            if (ai_premios > li_longitudLista)
+            {
+                MessageBox.Show(traduce("No puede haber más premios que participantes"), ls_titulo);
+                tbPremios.Focus();
+                return;
+            }
+
+            la_sorteados = new String[ai_premios];
 
             // Draws without repetition. Each round picks the k-th still-unpicked name and blanks
             // it with "" so later rounds skip it. Example: with 5 names, round 0 picks from 0..4.
@@ -417,6 +425,14 @@ namespace Prilerex
                         return "There must be at least two participants";
                     if (Properties.Settings.Default.gs_language == "pt")
                         return "Deve haver pelo menos dois participantes";
+                    break;
+                case "No puede haber más premios que participantes":
+                    if (Properties.Settings.Default.gs_language == "es")
+                        return as_texto;
+                    if (Properties.Settings.Default.gs_language == "en")
+                        return "There cannot be more prizes than participants";
+                    if (Properties.Settings.Default.gs_language == "pt")
+                        return "Não pode haver mais prêmios do que participantes";
                     break;
                 case "entre los participantes":
                     if (Properties.Settings.Default.gs_language == "es")

@@ -159,6 +159,7 @@ public class EsprilerexTests
             }));
             Assert.Equal("Atención, hay dos nombres iguales (Ana) entre los participantes.", of_mensaje(() => of_sortea(lf_form, "Ana\nLuis\n ana", 2)));
             Assert.Equal("Debe haber por lo menos dos participantes", of_mensaje(() => of_sortea(lf_form, "Ana\n", 1)));
+            Assert.Equal("No puede haber más premios que participantes", of_mensaje(() => of_sortea(lf_form, "Ana\nLuis", 3)));
             Assert.Equal("", lr_resultado.Text);
             Assert.True(of_control<Button>(lf_form, "b_sortear").Enabled);
         }
