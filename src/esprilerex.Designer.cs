@@ -95,7 +95,7 @@ namespace Prilerex{
             this.rtBresultado.TabIndex = 5;
             this.rtBresultado.Text = "";
             this.rtBresultado.Visible = false;
-            this.rtBresultado.TextChanged += new System.EventHandler(this.richTextBox1_TextChanged);
+            this.rtBresultado.TextChanged += new System.EventHandler(this.rtBresultado_TextChanged);
             // 
             // lb_resultado
             // 
@@ -107,7 +107,7 @@ namespace Prilerex{
             this.lb_resultado.TabIndex = 6;
             this.lb_resultado.Text = "Resultados del sorteo";
             this.lb_resultado.Visible = false;
-            this.lb_resultado.Click += new System.EventHandler(this.label2_Click);
+            this.lb_resultado.Click += new System.EventHandler(this.lb_resultado_Click);
             // 
             // label3
             // 
@@ -353,7 +353,7 @@ namespace Prilerex{
             this.MaximizeBox = false;
             this.Name = "esprilerex";
             this.Text = "Prilerex - La Máquina de Sortear";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.esprilerex_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.tbPremios)).EndInit();

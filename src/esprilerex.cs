@@ -228,7 +228,7 @@ namespace Prilerex
             tbPremios.Text = Convert.ToString(rtBNombres.Lines.Length);
         }
 
-        private void richTextBox1_TextChanged(object sender, EventArgs e)
+        private void rtBresultado_TextChanged(object sender, EventArgs e)
         {
 
         }
@@ -248,7 +248,7 @@ namespace Prilerex
             rtBNombres.Text = "";
         }
 
-        private void label2_Click(object sender, EventArgs e)
+        private void lb_resultado_Click(object sender, EventArgs e)
         {
 
         }
@@ -310,7 +310,7 @@ namespace Prilerex
         /// Applies the saved language on startup. Without it the designer's Spanish texts stay
         /// until a language link is clicked.
         /// </summary>
-        private void Form1_Load(object sender, EventArgs e)
+        private void esprilerex_Load(object sender, EventArgs e)
         {
        
             traduceLabels();
